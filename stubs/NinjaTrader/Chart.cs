@@ -37,7 +37,6 @@ namespace NinjaTrader.Gui.Chart
 	/// <summary>
 	/// The group a property stands in, in the indicator's properties dialog.
 	/// </summary>
-	[AttributeUsage(AttributeTargets.Property)]
 	public class GridCategoryAttribute : Attribute
 	{
 		public GridCategoryAttribute(string category)
