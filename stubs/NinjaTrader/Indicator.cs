@@ -14,7 +14,6 @@ namespace NinjaTrader.Indicator
 		private readonly DataSeries high = new DataSeries();
 		private readonly DataSeries low = new DataSeries();
 		private readonly Instrument instrument = new Instrument();
-		private bool overlay;
 
 		public List<Plot> Plots
 		{
@@ -49,10 +48,12 @@ namespace NinjaTrader.Indicator
 			get { return instrument; }
 		}
 
+		/// <summary>
+		/// Whether the host draws the plots over the price bars; the example draws none.
+		/// </summary>
 		public bool Overlay
 		{
-			get { return overlay; }
-			set { overlay = value; }
+			set { }
 		}
 
 		protected virtual void Initialize()
